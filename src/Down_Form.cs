@@ -901,7 +901,7 @@ namespace DownLoader
                 if (0 < m_SettingSelectFoloder.IndexOf(".exe"))
                 {
                     System.Diagnostics.ProcessStartInfo kProscessStartInfo = new System.Diagnostics.ProcessStartInfo(m_SettingSelectFoloder);
-                    kProscessStartInfo.WorkingDirectory = m_SettingSelectFoloder;
+                    kProscessStartInfo.WorkingDirectory = Path.GetDirectoryName(m_SettingSelectFoloder);
                     System.Diagnostics.Process.Start(kProscessStartInfo);
                 }
                 else
@@ -1034,7 +1034,7 @@ namespace DownLoader
             {
                 System.Diagnostics.ProcessStartInfo kProscessStartInfo
                     = new System.Diagnostics.ProcessStartInfo(@m_SettingSelectFoloder);
-                kProscessStartInfo.WorkingDirectory = m_SettingSelectFoloder;
+                kProscessStartInfo.WorkingDirectory = Path.GetDirectoryName(m_SettingSelectFoloder);
 
                 try
                 {

@@ -23,6 +23,13 @@ namespace DownLoader.Tests
             return Forms.State(form) == "İndirme Başarılı" && Forms.Get<ImageButton>(form, "btn_Install").Visible;
         }
 
+        private void NextDownloadsTheWholeFile(Down_Form form)
+        {
+            Forms.Press(form, "btn_Download_Run");
+            Assert.True(Forms.Pump(() => Downloaded(form)), Forms.State(form));
+            Assert.Equal(served, File.ReadAllBytes(Target));
+        }
+
         [Fact]
         public void StartWritesDefaultsThenReadsTheConfig()
         {
@@ -76,9 +83,7 @@ namespace DownLoader.Tests
         {
             using (Down_Form form = OpenWithConfig())
             {
-                Forms.Press(form, "btn_Download_Run");
-                Assert.True(Forms.Pump(() => Downloaded(form)), Forms.State(form));
-                Assert.Equal(served, File.ReadAllBytes(Target));
+                NextDownloadsTheWholeFile(form);
             }
         }
 
@@ -88,9 +93,7 @@ namespace DownLoader.Tests
             File.WriteAllBytes(Target, served.Take(served.Length / 2).ToArray());
             using (Down_Form form = OpenWithConfig())
             {
-                Forms.Press(form, "btn_Download_Run");
-                Assert.True(Forms.Pump(() => Downloaded(form)), Forms.State(form));
-                Assert.Equal(served, File.ReadAllBytes(Target));
+                NextDownloadsTheWholeFile(form);
             }
         }
 
@@ -107,9 +110,7 @@ namespace DownLoader.Tests
                 Assert.Equal("Durduruldu...", Forms.State(form));
                 Assert.True(new FileInfo(Target).Length < served.Length);
 
-                Forms.Press(form, "btn_Download_Run");
-                Assert.True(Forms.Pump(() => Downloaded(form)), Forms.State(form));
-                Assert.Equal(served, File.ReadAllBytes(Target));
+                NextDownloadsTheWholeFile(form);
             }
         }
 

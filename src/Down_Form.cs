@@ -824,7 +824,7 @@ namespace DownLoader
 
             if (System.Windows.Forms.DialogResult.OK == saveFileDialog1.ShowDialog())
             {
-                if (!saveFileDialog1.FileName.EndsWith(".exe"))
+                if (!saveFileDialog1.FileName.EndsWith(".exe", StringComparison.Ordinal))
                 {          
                     saveFileDialog1.FileName = saveFileDialog1.FileName + ".exe";
                 }

@@ -7,11 +7,11 @@ dotnet build src -v q -nologo
 bash stubs/server.sh
 mkdir -p run
 if [ ! -f run/DownLoader.config ]; then
-    md5=$(md5sum "${TMPDIR:-/tmp}/downloader-stub/www/PointBlankInstall.exe" | cut -d' ' -f1 | tr a-f A-F)
+    md5=$(md5sum "${TMPDIR:-/tmp}/downloader-stub/www/Setup.exe" | cut -d' ' -f1 | tr a-f A-F)
     cat > run/DownLoader.config <<CONFIG
-m_SettingDownlaodPath=$PWD/run/PointBlankInstall.exe
-m_SettingDownloadFileName=PointBlankInstall.exe
-m_SettingDownloadUrl=http://127.0.0.1:8642/PointBlankInstall.exe
+m_SettingDownlaodPath=$PWD/run/Setup.exe
+m_SettingDownloadFileName=Setup.exe
+m_SettingDownloadUrl=http://127.0.0.1:8642/Setup.exe
 m_SettingMD5Key=$md5
 m_SettingHelpUrl=http://help.example/download/games/download.do
 m_SettingMovieUrl=https://www.youtube.com/embed/bXRLv0bnI_E

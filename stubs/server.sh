@@ -7,6 +7,6 @@ stubs=$(cd "$(dirname "$0")" && pwd)
 prefix=${TMPDIR:-/tmp}/downloader-stub
 mkdir -p "$prefix/www"
 chmod 755 "$prefix" "$prefix/www"
-[ -f "$prefix/www/PointBlankInstall.exe" ] || mcs -out:"$prefix/www/PointBlankInstall.exe" "$stubs/Installer.cs"
+[ -f "$prefix/www/Setup.exe" ] || mcs -out:"$prefix/www/Setup.exe" "$stubs/Installer.cs"
 if [ -f "$prefix/nginx.pid" ] && kill -0 "$(cat "$prefix/nginx.pid")" 2>/dev/null; then exit 0; fi
 nginx -p "$prefix" -c "$stubs/nginx.conf"

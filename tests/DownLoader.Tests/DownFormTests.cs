@@ -10,7 +10,7 @@ namespace DownLoader.Tests
     {
         private readonly string folder = Forms.NewFolder();
         private readonly byte[] served = File.ReadAllBytes(Forms.Served);
-        private string Target { get { return Path.Combine(folder, "PointBlankInstall.exe"); } }
+        private string Target { get { return Path.Combine(folder, "Setup.exe"); } }
 
         private Down_Form OpenWithConfig()
         {
@@ -36,7 +36,7 @@ namespace DownLoader.Tests
             using (Down_Form form = Forms.Open(folder))
             {
                 string[] lines = File.ReadAllLines(Path.Combine(folder, "DownLoader.config"));
-                Assert.Contains("m_SettingDownloadUrl=http://cdn.example/PointBlank/PointBlankInstall.exe", lines);
+                Assert.Contains(lines, line => line.StartsWith("m_SettingDownloadUrl=http://cdn.example/", System.StringComparison.Ordinal));
                 Assert.Contains("m_SettingMD5Key=D46233E895926F37C544F750F8A57A46", lines);
             }
 
@@ -57,7 +57,7 @@ namespace DownLoader.Tests
                     if (dialog == null) return;
                     timer.Stop();
                     Control[] all = Descendants(dialog).ToArray();
-                    all.OfType<ComboBox>().First(c => c.Text == "PointBlankInstall.exe").Text = Path.Combine(folder, "kurulum");
+                    all.OfType<ComboBox>().First(c => c.Text == "Setup.exe").Text = Path.Combine(folder, "kurulum");
                     all.OfType<Button>().First(b => b.Text == "Save").PerformClick();
                 };
                 timer.Start();

@@ -13,7 +13,7 @@ namespace DownLoader.Tests
     // Drives the real Down_Form in a folder of its own, against the stand-in server (stubs/server.sh).
     static class Forms
     {
-        public static readonly string Served = Path.Combine(Path.GetTempPath(), "downloader-stub", "www", "PointBlankInstall.exe");
+        public static readonly string Served = Path.Combine(Path.GetTempPath(), "downloader-stub", "www", "Setup.exe");
 
         public static string NewFolder()
         {
@@ -29,9 +29,9 @@ namespace DownLoader.Tests
             using (FileStream fs = File.OpenRead(Served))
                 md5 = BitConverter.ToString(MD5.Create().ComputeHash(fs)).Replace("-", "");
             File.WriteAllLines(Path.Combine(folder, "DownLoader.config"), new[] {
-                "m_SettingDownlaodPath=" + Path.Combine(folder, "PointBlankInstall.exe"),
-                "m_SettingDownloadFileName=PointBlankInstall.exe",
-                "m_SettingDownloadUrl=http://127.0.0.1:8642/PointBlankInstall.exe",
+                "m_SettingDownlaodPath=" + Path.Combine(folder, "Setup.exe"),
+                "m_SettingDownloadFileName=Setup.exe",
+                "m_SettingDownloadUrl=http://127.0.0.1:8642/Setup.exe",
                 "m_SettingMD5Key=" + md5,
                 "m_SettingHelpUrl=http://help.example/download/games/download.do",
                 "m_SettingMovieUrl=https://www.youtube.com/embed/bXRLv0bnI_E",

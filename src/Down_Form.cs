@@ -141,12 +141,14 @@ namespace DownLoader
         private bool setBaseSize;        
         private void fileDownloadProgressChanged(object sender, DownloadProgressChangedEventArgs e)
         {
+            if (e.TotalBytesToReceive < 0) return;
+
             if (setBaseSize == false)
             {
-                CrossSafeSetMaximumMethod((int)e.TotalBytesToReceive);
+                CrossSafeSetMaximumMethod(e.TotalBytesToReceive);
                 setBaseSize = true;
             }
-            CrossSafeSetValueMethod((int)e.BytesReceived);
+            CrossSafeSetValueMethod(e.BytesReceived);
 
             end_time = System.DateTime.Now.Ticks / 10000000;
             nDownloadTime = end_time - (statr_time);
@@ -155,38 +157,39 @@ namespace DownLoader
             DrawProgressBar();                                            
         }
 
-        private void CrossSafeSetValueMethod(int value)
+        private void CrossSafeSetValueMethod(long value)
         {
             nAllFileSize = value;
             nDownloadFileSize = value;
 
             if (progressBar_All_File.InvokeRequired)
-                progressBar_All_File.Invoke(cssm, value);                                    
+                progressBar_All_File.Invoke(cssv, value);                                    
             else
-                progressBar_All_File.Value = value;
+                progressBar_All_File.Value = (int)(value / 1024);
 
             if (progressBar_Download_File_Size.InvokeRequired) 
-                progressBar_Download_File_Size.Invoke(cssm, value);                                    
+                progressBar_Download_File_Size.Invoke(cssv, value);                                    
             else
-                progressBar_Download_File_Size.Value = value;
+                progressBar_Download_File_Size.Value = (int)(value / 1024);
             
         }
 
-        private void CrossSafeSetMaximumMethod(int value)
+        private void CrossSafeSetMaximumMethod(long value)
         {
             nOrizinFileSize = value;
             nGetFileSize = value;
             nServerFileSize = value;
 
+            // the bars count kilobytes, so that a size past 2 GB fits in their int
             if (progressBar_All_File.InvokeRequired)                            
                 progressBar_All_File.Invoke(cssm, value);                                    
             else
-                progressBar_All_File.Maximum = value;
+                progressBar_All_File.Maximum = (int)(value / 1024);
                        
             if (progressBar_Download_File_Size.InvokeRequired)
                 progressBar_Download_File_Size.Invoke(cssm, value);                                    
             else
-                progressBar_Download_File_Size.Maximum = value;
+                progressBar_Download_File_Size.Maximum = (int)(value / 1024);
        
         }
 
@@ -290,9 +293,19 @@ namespace DownLoader
             if (nServerFileSize != nAllFileSize && !m_bErrorFlag)
             {
                 HttpWebRequest request = (HttpWebRequest)HttpWebRequest.Create(m_SettingDownloadUrl);
-                request.AddRange((int)startPoint);
+                request.AddRange(startPoint);
 
-                HttpWebResponse response = (HttpWebResponse)request.GetResponse();
+                HttpWebResponse response;
+                try
+                {
+                    response = (HttpWebResponse)request.GetResponse();
+                }
+                catch (WebException)
+                {
+                    MessageBox.Show(m_Msg_2);
+                    m_eTheadState = ENUM_THREAD_STATE.STOP;
+                    return;
+                }
                 Stream myStreamIn = response.GetResponseStream();                
                 gFS = new FileStream(m_SettingSelectFoloder, FileMode.Open);
                 gFS.Seek(startPoint, SeekOrigin.Begin);
@@ -301,7 +314,7 @@ namespace DownLoader
                 nOrizinFileSize = nGetFileSize + startPoint;
                 nDownloadFileSize = 0;
                 nAllFileSize = startPoint;
-                nSecDownloadFileSize = startPoint;
+                nSecDownloadFileSize = 0;
 
                 statr_time = System.DateTime.Now.Ticks / 10000000;
                 while (true)
@@ -336,7 +349,7 @@ namespace DownLoader
                             if (nDownloadTime > 0)
                                 statr_time = System.DateTime.Now.Ticks / 10000000;
 
-                            nSecDownloadFileSize += LENGTH;
+                            nSecDownloadFileSize += recv;
                         }
                         else
                         {
@@ -375,6 +388,11 @@ namespace DownLoader
 
                 m_bDownloadComplateFlag = true;
             }
+            else if (m_bErrorFlag)
+            {
+                MessageBox.Show(m_Msg_2);
+                m_eTheadState = ENUM_THREAD_STATE.STOP;
+            }
             else
             {
                 tempData data = new tempData(DrawProgressBar);
@@ -386,8 +404,8 @@ namespace DownLoader
             }
         }
         
-        private delegate void CSafeSetValue(int value);
-        private delegate void CSafeSetMaximum(int value);
+        private delegate void CSafeSetValue(long value);
+        private delegate void CSafeSetMaximum(long value);
         private delegate void CSafeSetText(string text);
 
         public void DrawProgressBar()
@@ -471,6 +489,10 @@ namespace DownLoader
                 response.Close();
             }
             catch (IOException)
+            {
+                m_bErrorFlag = true;
+            }
+            catch (WebException)
             {
                 m_bErrorFlag = true;
             }
@@ -772,7 +794,7 @@ namespace DownLoader
 
             if ("" == textBox_Select_Folder.Text)
             {
-                textBox_Select_Folder.Text = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal) + m_SettingDownloadFileName;
+                textBox_Select_Folder.Text = Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal), m_SettingDownloadFileName);
             }
 
             if (40 < textBox_Select_Folder.TextLength)
@@ -1065,7 +1087,7 @@ namespace DownLoader
             {
                 m_bSelectFolder = false;
 
-                textBox_Select_Folder.Text = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal) + m_SettingDownloadFileName;
+                textBox_Select_Folder.Text = Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal), m_SettingDownloadFileName);
 
                 Select_Folder();
                 FileCheckDownload();   

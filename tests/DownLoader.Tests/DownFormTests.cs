@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -94,6 +95,52 @@ namespace DownLoader.Tests
             using (Down_Form form = OpenWithConfig())
             {
                 NextDownloadsTheWholeFile(form);
+            }
+        }
+
+        [Fact]
+        public void FirstDownloadPast2GBShowsItsSize()
+        {
+            using (FileStream large = File.Create(Path.Combine(Path.GetDirectoryName(Forms.Served), "Large.exe")))
+                large.SetLength(3L << 30);   // sparse: takes no room on the disk
+            Forms.WriteConfig(folder, "Large.exe");
+            using (Down_Form form = Forms.Open(folder))
+            {
+                Forms.Press(form, "btn_Download_Run");
+                Assert.True(Forms.Pump(() => Forms.Get<Label>(form, "label_Download_File_Size").Text.Contains("/3.22GB("), 10));
+                ((System.Net.WebClient)typeof(Down_Form).GetField("wc", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).CancelAsync();
+            }
+        }
+
+        [Fact]
+        public void FailedSizeQueryIsAFailedDownloadAndKeepsThePart()
+        {
+            byte[] part = served.Take(256).ToArray();
+            File.WriteAllBytes(Target, part);
+            Forms.WriteConfig(folder, "missing.exe");
+            List<string> texts = Forms.Answer("OK");
+            using (Down_Form form = Forms.Open(folder))
+            {
+                Assert.Empty(texts);
+                Forms.Press(form, "btn_Download_Run");
+                Assert.True(Forms.Pump(() => texts.Count > 0));
+                Assert.Equal("İndirme Başarısız!", texts[0]);
+                Assert.Equal(part, File.ReadAllBytes(Target));
+            }
+        }
+
+        [Fact]
+        public void RefusedRangeIsAFailedDownloadAndNextIsOfferedAgain()
+        {
+            byte[] longer = served.Concat(new byte[100]).ToArray();
+            File.WriteAllBytes(Target, longer);
+            using (Down_Form form = OpenWithConfig())
+            {
+                List<string> texts = Forms.Answer("OK");
+                Forms.Press(form, "btn_Download_Run");
+                Assert.True(Forms.Pump(() => texts.Count > 0 && Forms.Get<ImageButton>(form, "btn_Download_Run").Visible));
+                Assert.Equal("İndirme Başarısız!", texts[0]);
+                Assert.Equal(longer, File.ReadAllBytes(Target));
             }
         }
 

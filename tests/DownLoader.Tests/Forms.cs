@@ -22,8 +22,9 @@ namespace DownLoader.Tests
             return folder;
         }
 
-        // As start.sh writes it: the download path in the folder, the stand-in server, the served file's MD5.
-        public static void WriteConfig(string folder)
+        // As start.sh writes it: the download path in the folder, the stand-in server, the served file's MD5;
+        // the URL may name another file of the server.
+        public static void WriteConfig(string folder, string file = "Setup.exe")
         {
             string md5;
             using (FileStream fs = File.OpenRead(Served))
@@ -31,7 +32,7 @@ namespace DownLoader.Tests
             File.WriteAllLines(Path.Combine(folder, "DownLoader.config"), new[] {
                 "m_SettingDownlaodPath=" + Path.Combine(folder, "Setup.exe"),
                 "m_SettingDownloadFileName=Setup.exe",
-                "m_SettingDownloadUrl=http://127.0.0.1:8642/Setup.exe",
+                "m_SettingDownloadUrl=http://127.0.0.1:8642/" + file,
                 "m_SettingMD5Key=" + md5,
                 "m_SettingHelpUrl=http://help.example/download/games/download.do",
                 "m_SettingMovieUrl=https://www.youtube.com/embed/bXRLv0bnI_E",

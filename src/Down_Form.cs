@@ -31,27 +31,27 @@ namespace DownLoader
 
         static private int LENGTH = 1024;
         private ConfigInfo configInfo = null;    
-        private ENUM_THREAD_STATE m_eTheadState = ENUM_THREAD_STATE.NONE;
+        private ENUM_THREAD_STATE m_eThreadState = ENUM_THREAD_STATE.NONE;
         private ENUM_BTN_DOWNLOAD_RUN_STATE m_eBDRSState = ENUM_BTN_DOWNLOAD_RUN_STATE.DOWNLOAD;
         private bool m_bSelectFolder = false;
-        private bool m_bButtnLock = false;
+        private bool m_bButtonLock = false;
         private bool m_bCheckFlag = false;
         private bool m_bErrorFlag = false;
-        private bool m_bDownloadComplateFlag = false;
+        private bool m_bDownloadCompleteFlag = false;
         private Thread m_threadOutput;
         private bool   bFirstDownload    = false;
         private bool   bRunflag          = false;
         private long startPoint          = 0;
         private long nDownloadFileSize   = 0;
         private long nAllFileSize        = 0;
-        private long nOrizinFileSize     = 0;
+        private long nOriginFileSize     = 0;
         private long nGetFileSize        = 0;
         private long nSecDownloadFileSize= 0;
         private long nServerFileSize     = 0;
         private long nTotalTime          = 0;
         private long nDownloadTime       = 0;
         private FileStream gFS           = null;        
-        private long statr_time          = 0;
+        private long start_time          = 0;
         private long end_time            = 0;
         private Point WinformPos;
         private bool m_bInstall = false;
@@ -65,7 +65,7 @@ namespace DownLoader
         private string m_SettingMD5Key = "D46233E895926F37C544F750F8A57A46";
         private string m_SettingDownloadFileName = "PointBlankInstall.exe";
         private string m_SettingDownloadUrl = "http://cdn.example/PointBlank/PointBlankInstall.exe";
-        private string m_SettingSelectFoloder = Environment.CurrentDirectory + "\\PointBlankInstall.exe";
+        private string m_SettingSelectFolder = Environment.CurrentDirectory + "\\PointBlankInstall.exe";
         private string m_SettingHelpUrl = "http://help.example/download/games/download.do";
         private string m_SettingMovieUrl = "https://www.youtube.com/embed/bXRLv0bnI_E";
         private string m_SettingPBTRLogoUrl = "http://portal.example";
@@ -113,18 +113,18 @@ namespace DownLoader
             m_threadOutput.Start();
             label_State_Msg.Text = m_Label_1;
 
-            m_eTheadState = ENUM_THREAD_STATE.NONE;            
+            m_eThreadState = ENUM_THREAD_STATE.NONE;            
         }
 
         public void FileDownload_WebClient()
         {
             try
             {
-                wc.DownloadFileAsync(new Uri(m_SettingDownloadUrl), m_SettingSelectFoloder);
+                wc.DownloadFileAsync(new Uri(m_SettingDownloadUrl), m_SettingSelectFolder);
 
                 progressBar_All_File.Value = 0;
                 setBaseSize = false;
-                statr_time = System.DateTime.Now.Ticks / 10000000;
+                start_time = System.DateTime.Now.Ticks / 10000000;
                 
             }
             catch (Exception ex)
@@ -135,7 +135,7 @@ namespace DownLoader
 
         private void fileDownloadCompleted(object sender, AsyncCompletedEventArgs e)
         {
-            m_bDownloadComplateFlag = true;                                
+            m_bDownloadCompleteFlag = true;                                
         }
         
         private bool setBaseSize;        
@@ -151,7 +151,7 @@ namespace DownLoader
             CrossSafeSetValueMethod(e.BytesReceived);
 
             end_time = System.DateTime.Now.Ticks / 10000000;
-            nDownloadTime = end_time - (statr_time);
+            nDownloadTime = end_time - (start_time);
 
             
             DrawProgressBar();                                            
@@ -176,7 +176,7 @@ namespace DownLoader
 
         private void CrossSafeSetMaximumMethod(long value)
         {
-            nOrizinFileSize = value;
+            nOriginFileSize = value;
             nGetFileSize = value;
             nServerFileSize = value;
 
@@ -209,7 +209,7 @@ namespace DownLoader
         public void DownloadStop()
         {
             label_State_Msg.Text = m_Label_2;
-            m_eTheadState = ENUM_THREAD_STATE.STOP_WAIT;            
+            m_eThreadState = ENUM_THREAD_STATE.STOP_WAIT;            
         }
 
         public void FileCheckDownload()
@@ -224,10 +224,10 @@ namespace DownLoader
             {
                 long lPos = 0;
                 
-                FileInfo info = new FileInfo(m_SettingSelectFoloder);
+                FileInfo info = new FileInfo(m_SettingSelectFolder);
 
 
-                info = new FileInfo(m_SettingSelectFoloder);
+                info = new FileInfo(m_SettingSelectFolder);
 
                 if (info.Exists == false)
                 {         
@@ -246,11 +246,11 @@ namespace DownLoader
                 if (nServerFileSize == nAllFileSize)
                 {   
                     nGetFileSize = nAllFileSize;
-                    nOrizinFileSize = nAllFileSize;
+                    nOriginFileSize = nAllFileSize;
                     nDownloadFileSize = nAllFileSize;
                     nSecDownloadFileSize = 1;
                     nDownloadTime = 1; 
-                    m_bDownloadComplateFlag = true;
+                    m_bDownloadCompleteFlag = true;
                 }
 
                 tempData data = new tempData(DrawProgressBar);
@@ -271,14 +271,14 @@ namespace DownLoader
             long lPos = 0;
             int recv = 0;            
 
-            FileInfo info = new FileInfo(m_SettingSelectFoloder);
+            FileInfo info = new FileInfo(m_SettingSelectFolder);
 
 
-            info = new FileInfo(m_SettingSelectFoloder);
+            info = new FileInfo(m_SettingSelectFolder);
 
             if (info.Exists == false)
             {
-                File.Create(m_SettingSelectFoloder).Close();
+                File.Create(m_SettingSelectFolder).Close();
                 startPoint = 0;
             }
             else
@@ -303,30 +303,30 @@ namespace DownLoader
                 catch (WebException)
                 {
                     MessageBox.Show(m_Msg_2);
-                    m_eTheadState = ENUM_THREAD_STATE.STOP;
+                    m_eThreadState = ENUM_THREAD_STATE.STOP;
                     return;
                 }
                 Stream myStreamIn = response.GetResponseStream();                
-                gFS = new FileStream(m_SettingSelectFoloder, FileMode.Open);
+                gFS = new FileStream(m_SettingSelectFolder, FileMode.Open);
                 gFS.Seek(startPoint, SeekOrigin.Begin);
 
                 nGetFileSize = response.ContentLength;
-                nOrizinFileSize = nGetFileSize + startPoint;
+                nOriginFileSize = nGetFileSize + startPoint;
                 nDownloadFileSize = 0;
                 nAllFileSize = startPoint;
                 nSecDownloadFileSize = 0;
 
-                statr_time = System.DateTime.Now.Ticks / 10000000;
+                start_time = System.DateTime.Now.Ticks / 10000000;
                 while (true)
                 {
-                    if (ENUM_THREAD_STATE.STOP_WAIT == m_eTheadState)
+                    if (ENUM_THREAD_STATE.STOP_WAIT == m_eThreadState)
                     {
                         myStreamIn.Close();
                         response.Close();
                         gFS.Close();
 
                         Thread.Sleep(1000);
-                        m_eTheadState = ENUM_THREAD_STATE.STOP;
+                        m_eThreadState = ENUM_THREAD_STATE.STOP;
                         return;
                     }
 
@@ -345,9 +345,9 @@ namespace DownLoader
 
 
                             end_time = System.DateTime.Now.Ticks / 10000000;
-                            nDownloadTime = end_time - (statr_time);
+                            nDownloadTime = end_time - (start_time);
                             if (nDownloadTime > 0)
-                                statr_time = System.DateTime.Now.Ticks / 10000000;
+                                start_time = System.DateTime.Now.Ticks / 10000000;
 
                             nSecDownloadFileSize += recv;
                         }
@@ -374,7 +374,7 @@ namespace DownLoader
 
                         Thread.Sleep(1000);
 
-                        m_eTheadState = ENUM_THREAD_STATE.STOP;
+                        m_eThreadState = ENUM_THREAD_STATE.STOP;
 
                         MessageBox.Show(m_Msg_2);
 
@@ -386,12 +386,12 @@ namespace DownLoader
                 response.Close();
                 gFS.Close();
 
-                m_bDownloadComplateFlag = true;
+                m_bDownloadCompleteFlag = true;
             }
             else if (m_bErrorFlag)
             {
                 MessageBox.Show(m_Msg_2);
-                m_eTheadState = ENUM_THREAD_STATE.STOP;
+                m_eThreadState = ENUM_THREAD_STATE.STOP;
             }
             else
             {
@@ -399,7 +399,7 @@ namespace DownLoader
 
                 this.Invoke(data);
 
-                m_bDownloadComplateFlag = true;                                
+                m_bDownloadCompleteFlag = true;                                
                 MessageBox.Show(m_Msg_3);                                
             }
         }
@@ -416,9 +416,9 @@ namespace DownLoader
             nAllPer = 0;
             nDownloadPer = 0;
 
-            if (nOrizinFileSize != 0)
+            if (nOriginFileSize != 0)
             {
-                nAllPer = Convert.ToInt32(nAllFileSize * 100 / nOrizinFileSize);
+                nAllPer = Convert.ToInt32(nAllFileSize * 100 / nOriginFileSize);
                 nDownloadPer = Convert.ToInt32(nDownloadFileSize * 100 / nGetFileSize);
             }
 
@@ -430,8 +430,8 @@ namespace DownLoader
                 progressBar_Download_File_Size.Value = nDownloadPer;
             }
 
-            float percent = ((float)nAllFileSize / (float)nOrizinFileSize);
-            float fplusper = (float)nOrizinFileSize/1000000000;
+            float percent = ((float)nAllFileSize / (float)nOriginFileSize);
+            float fplusper = (float)nOriginFileSize/1000000000;
 
             float feAllPer = (float)(nServerFileSize - (nGetFileSize - nDownloadFileSize)) / 1000000;
             float fDPPer = (float)(nGetFileSize - nDownloadFileSize) / 1000000;
@@ -716,7 +716,7 @@ namespace DownLoader
                 configInfo.ConfigNameTemp = "DownLoaderTemp.config";
                 if (!configInfo.LoadConfigFile())
                 {
-                    configInfo.m_SettingDownlaodPath = m_SettingSelectFoloder;
+                    configInfo.m_SettingDownlaodPath = m_SettingSelectFolder;
                     configInfo.m_SettingDownloadFileName = m_SettingDownloadFileName;
                     configInfo.m_SettingDownloadUrl = m_SettingDownloadUrl;
                     configInfo.m_SettingMD5Key = m_SettingMD5Key;
@@ -746,7 +746,7 @@ namespace DownLoader
 
                 if ((configInfo.m_SettingDownlaodPath == null) || ("" == configInfo.m_SettingDownlaodPath) || ("none" == configInfo.m_SettingDownlaodPath))
                 {
-                    configInfo.m_SettingDownlaodPath = m_SettingSelectFoloder;
+                    configInfo.m_SettingDownlaodPath = m_SettingSelectFolder;
                     if (!configInfo.SaveConfigFile())
                     {
                         MessageBox.Show(m_Msg_6);
@@ -755,7 +755,7 @@ namespace DownLoader
                     }
                 }
 
-                m_SettingSelectFoloder = configInfo.m_SettingDownlaodPath;
+                m_SettingSelectFolder = configInfo.m_SettingDownlaodPath;
                 m_SettingDownloadFileName = configInfo.m_SettingDownloadFileName;
                 m_SettingDownloadUrl = configInfo.m_SettingDownloadUrl;
                 m_SettingMD5Key = configInfo.m_SettingMD5Key;
@@ -790,7 +790,7 @@ namespace DownLoader
             }
 
             textBox_Download_Url_Path.Text = m_SettingDownloadUrl;
-            textBox_Select_Folder.Text = m_SettingSelectFoloder;
+            textBox_Select_Folder.Text = m_SettingSelectFolder;
 
             if ("" == textBox_Select_Folder.Text)
             {
@@ -832,7 +832,7 @@ namespace DownLoader
         private void btn_Download_Url_Save_Click(object sender, EventArgs e)
         {
             m_SettingDownloadUrl = textBox_Download_Url_Path.Text;
-            m_SettingSelectFoloder = textBox_Select_Folder.Text;
+            m_SettingSelectFolder = textBox_Select_Folder.Text;
         }
 
         private void Select_Folder()
@@ -851,9 +851,9 @@ namespace DownLoader
                     saveFileDialog1.FileName = saveFileDialog1.FileName + ".exe";
                 }
                 textBox_Select_Folder.Text = saveFileDialog1.FileName;
-                m_SettingSelectFoloder = textBox_Select_Folder.Text;
+                m_SettingSelectFolder = textBox_Select_Folder.Text;
 
-                configInfo.m_SettingDownlaodPath = m_SettingSelectFoloder;
+                configInfo.m_SettingDownlaodPath = m_SettingSelectFolder;
                 configInfo.SaveConfigFile();
                 
                 if (40 < textBox_Select_Folder.TextLength)
@@ -911,20 +911,20 @@ namespace DownLoader
             {
                 label_State_Msg.Text = m_Label_4;
 
-                String fHash = GetFileHash(m_SettingSelectFoloder);
+                String fHash = GetFileHash(m_SettingSelectFolder);
                 if (fHash == null || !fHash.Equals(m_SettingMD5Key))
                 {
-                    DeleteFile(m_SettingSelectFoloder);
+                    DeleteFile(m_SettingSelectFolder);
                     MessageBox.Show(m_Msg_12);
                     System.Windows.Forms.Application.Exit();
                     return;
                 }
 
-                if (0 < m_SettingSelectFoloder.IndexOf(".exe"))
+                if (0 < m_SettingSelectFolder.IndexOf(".exe"))
                 {
-                    System.Diagnostics.ProcessStartInfo kProscessStartInfo = new System.Diagnostics.ProcessStartInfo(m_SettingSelectFoloder);
-                    kProscessStartInfo.WorkingDirectory = Path.GetDirectoryName(m_SettingSelectFoloder);
-                    System.Diagnostics.Process.Start(kProscessStartInfo);
+                    System.Diagnostics.ProcessStartInfo kProcessStartInfo = new System.Diagnostics.ProcessStartInfo(m_SettingSelectFolder);
+                    kProcessStartInfo.WorkingDirectory = Path.GetDirectoryName(m_SettingSelectFolder);
+                    System.Diagnostics.Process.Start(kProcessStartInfo);
                 }
                 else
                 {
@@ -977,23 +977,23 @@ namespace DownLoader
 
         private void btn_Install_Click(object sender, EventArgs e)
         {
-            if (m_bButtnLock) return;
+            if (m_bButtonLock) return;
 
             SetButtonEnable(false, false, false);
-            m_bButtnLock = true;
-            String fHash = GetFileHash(m_SettingSelectFoloder);
+            m_bButtonLock = true;
+            String fHash = GetFileHash(m_SettingSelectFolder);
 
             if (fHash == null || !fHash.Equals(m_SettingMD5Key))
             {
                 m_eBDRSState = ENUM_BTN_DOWNLOAD_RUN_STATE.DOWNLOAD;
-                DeleteFile(m_SettingSelectFoloder);
+                DeleteFile(m_SettingSelectFolder);
 
                 var result = MessageBox.Show(m_Msg_10, "",
                                          MessageBoxButtons.RetryCancel);
 
                 if (result == System.Windows.Forms.DialogResult.Retry)
                 {
-                    m_bButtnLock = false;
+                    m_bButtonLock = false;
                     SetButtonVisible(false, false, true);
                     SetButtonEnable(false, false, true);
                     btn_Download_Run.DisabledImage = Properties.Resources.PBTR_btn_next_disable;
@@ -1017,12 +1017,12 @@ namespace DownLoader
                     startPoint = 0;
                     nDownloadFileSize = 0;
                     nAllFileSize = 0;
-                    nOrizinFileSize = 1;
+                    nOriginFileSize = 1;
                     nGetFileSize = 1;
                     nSecDownloadFileSize = 0;
                     nServerFileSize = 0;
                     nDownloadTime = 0;
-                    statr_time = 0;
+                    start_time = 0;
                     end_time = 0;
 
                     FileCheckDownload();
@@ -1052,15 +1052,15 @@ namespace DownLoader
             timer2.Stop();
             m_bInstall = false;
             
-            if (0 < m_SettingSelectFoloder.IndexOf(".exe"))
+            if (0 < m_SettingSelectFolder.IndexOf(".exe"))
             {
-                System.Diagnostics.ProcessStartInfo kProscessStartInfo
-                    = new System.Diagnostics.ProcessStartInfo(@m_SettingSelectFoloder);
-                kProscessStartInfo.WorkingDirectory = Path.GetDirectoryName(m_SettingSelectFoloder);
+                System.Diagnostics.ProcessStartInfo kProcessStartInfo
+                    = new System.Diagnostics.ProcessStartInfo(m_SettingSelectFolder);
+                kProcessStartInfo.WorkingDirectory = Path.GetDirectoryName(m_SettingSelectFolder);
 
                 try
                 {
-                    System.Diagnostics.Process.Start(kProscessStartInfo);
+                    System.Diagnostics.Process.Start(kProcessStartInfo);
                 }
                 catch
                 {
@@ -1098,19 +1098,19 @@ namespace DownLoader
                 m_bCheckFlag = false;
             }
 
-            if (m_bDownloadComplateFlag)
+            if (m_bDownloadCompleteFlag)
             {
                 SetButtonVisible(true, false, false);
                 SetButtonEnable(true, false, false);
 
                 this.SetConfigVisible();
 
-                m_bDownloadComplateFlag = false;
+                m_bDownloadCompleteFlag = false;
 
-                String fHash = GetFileHash(m_SettingSelectFoloder);
+                String fHash = GetFileHash(m_SettingSelectFolder);
                 if (fHash == null || !fHash.Equals(m_SettingMD5Key))
                 {
-                    DeleteFile(m_SettingSelectFoloder);
+                    DeleteFile(m_SettingSelectFolder);
                     MessageBox.Show(m_Msg_12);
                     Application.Exit();
                     return;
@@ -1118,15 +1118,15 @@ namespace DownLoader
 
                 m_eBDRSState = ENUM_BTN_DOWNLOAD_RUN_STATE.EXIT;
                 label_State_Msg.Text = m_Label_5;
-                m_eTheadState = ENUM_THREAD_STATE.NONE;
+                m_eThreadState = ENUM_THREAD_STATE.NONE;
 
                 if (m_threadOutput != null)
                     m_threadOutput.Abort();
             }
 
-            if (m_eTheadState == ENUM_THREAD_STATE.STOP)
+            if (m_eThreadState == ENUM_THREAD_STATE.STOP)
             {
-                m_eTheadState = ENUM_THREAD_STATE.NONE;
+                m_eThreadState = ENUM_THREAD_STATE.NONE;
                 m_threadOutput.Abort();
 
                 if (m_bErrorFlag == true)

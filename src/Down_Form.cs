@@ -431,20 +431,20 @@ namespace DownLoader
             }
 
             float percent = ((float)nAllFileSize / (float)nOriginFileSize);
-            float fplusper = (float)nOriginFileSize/1000000000;
+            float fTotalGB = (float)nOriginFileSize/1000000000;
 
-            float feAllPer = (float)(nServerFileSize - (nGetFileSize - nDownloadFileSize)) / 1000000;
-            float fDPPer = (float)(nGetFileSize - nDownloadFileSize) / 1000000;
-            if(feAllPer >= 1000)
-                label_Download_File_Size.Text =  String.Format("{0:f2}GB/{1:f2}GB({2:P1})", (float)feAllPer/1000.0f, fplusper, percent);
+            float fDownloadedMB = (float)(nServerFileSize - (nGetFileSize - nDownloadFileSize)) / 1000000;
+            float fRemainingMB = (float)(nGetFileSize - nDownloadFileSize) / 1000000;
+            if(fDownloadedMB >= 1000)
+                label_Download_File_Size.Text =  String.Format("{0:f2}GB/{1:f2}GB({2:P1})", fDownloadedMB/1000.0f, fTotalGB, percent);
             else
-                label_Download_File_Size.Text = String.Format("{0:f2}MB/{1:f2}GB({2:P1})", feAllPer, fplusper, percent);
+                label_Download_File_Size.Text = String.Format("{0:f2}MB/{1:f2}GB({2:P1})", fDownloadedMB, fTotalGB, percent);
 
 
-            if (fDPPer >= 1000)
-                label_Remaining_File_Size.Text = String.Format("{0:f2}GB", (float)fDPPer / 1000.0f);
+            if (fRemainingMB >= 1000)
+                label_Remaining_File_Size.Text = String.Format("{0:f2}GB", fRemainingMB / 1000.0f);
             else
-                 label_Remaining_File_Size.Text = String.Format("{0:f2}MB", fDPPer);
+                 label_Remaining_File_Size.Text = String.Format("{0:f2}MB", fRemainingMB);
 
             
             

@@ -124,7 +124,7 @@ namespace DownLoader
 
                 progressBar_All_File.Value = 0;
                 setBaseSize = false;
-                start_time = System.DateTime.Now.Ticks / 10000000;
+                start_time = System.DateTime.Now.Ticks / TimeSpan.TicksPerSecond;
                 
             }
             catch (Exception ex)
@@ -150,7 +150,7 @@ namespace DownLoader
             }
             CrossSafeSetValueMethod(e.BytesReceived);
 
-            end_time = System.DateTime.Now.Ticks / 10000000;
+            end_time = System.DateTime.Now.Ticks / TimeSpan.TicksPerSecond;
             nDownloadTime = end_time - (start_time);
 
             
@@ -316,7 +316,7 @@ namespace DownLoader
                 nAllFileSize = startPoint;
                 nSecDownloadFileSize = 0;
 
-                start_time = System.DateTime.Now.Ticks / 10000000;
+                start_time = System.DateTime.Now.Ticks / TimeSpan.TicksPerSecond;
                 while (true)
                 {
                     if (ENUM_THREAD_STATE.STOP_WAIT == m_eThreadState)
@@ -344,10 +344,10 @@ namespace DownLoader
                             nAllFileSize += recv;
 
 
-                            end_time = System.DateTime.Now.Ticks / 10000000;
+                            end_time = System.DateTime.Now.Ticks / TimeSpan.TicksPerSecond;
                             nDownloadTime = end_time - (start_time);
                             if (nDownloadTime > 0)
-                                start_time = System.DateTime.Now.Ticks / 10000000;
+                                start_time = System.DateTime.Now.Ticks / TimeSpan.TicksPerSecond;
 
                             nSecDownloadFileSize += recv;
                         }

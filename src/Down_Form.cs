@@ -226,9 +226,6 @@ namespace DownLoader
                 
                 FileInfo info = new FileInfo(m_SettingSelectFolder);
 
-
-                info = new FileInfo(m_SettingSelectFolder);
-
                 if (info.Exists == false)
                 {         
                     bFirstDownload = true;
@@ -272,9 +269,6 @@ namespace DownLoader
             int recv = 0;            
 
             FileInfo info = new FileInfo(m_SettingSelectFolder);
-
-
-            info = new FileInfo(m_SettingSelectFolder);
 
             if (info.Exists == false)
             {
@@ -777,8 +771,7 @@ namespace DownLoader
 
             try
             {
-                string strMovieUrl = m_SettingMovieUrl;
-                webBrowser1.Navigate(strMovieUrl);
+                webBrowser1.Navigate(m_SettingMovieUrl);
 
                 timer3_Tick(sender, e);
                 timer3.Interval = 1000;

@@ -250,9 +250,7 @@ namespace DownLoader
                     m_bDownloadCompleteFlag = true;
                 }
 
-                tempData data = new tempData(DrawProgressBar);
-
-                this.Invoke(data);
+                this.Invoke(new CSafeDrawProgressBar(DrawProgressBar));
 
                 m_bCheckFlag = true;                                            
             }
@@ -356,9 +354,7 @@ namespace DownLoader
                             break;
                         }
 
-                        tempData data = new tempData(DrawProgressBar);
-
-                        this.Invoke(data);
+                        this.Invoke(new CSafeDrawProgressBar(DrawProgressBar));
                     }
                     catch
                     {
@@ -389,9 +385,7 @@ namespace DownLoader
             }
             else
             {
-                tempData data = new tempData(DrawProgressBar);
-
-                this.Invoke(data);
+                this.Invoke(new CSafeDrawProgressBar(DrawProgressBar));
 
                 m_bDownloadCompleteFlag = true;                                
                 MessageBox.Show(m_Msg_3);                                
@@ -1194,8 +1188,7 @@ namespace DownLoader
         {
         }
 
-        private delegate void tempData(); 
-        private delegate void tempData1();
+        private delegate void CSafeDrawProgressBar();
 
     }    
 }
